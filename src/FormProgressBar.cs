@@ -282,7 +282,7 @@ namespace GardaNo._0
         private void handleCommunicationResult(Data.RESULT_STATE result)
         {
             Application.DoEvents();
-            if (result == Data.RESULT_STATE.OK)//成功
+            if (result == Data.RESULT_STATE.SUCCESS)//成功
             {
                     progressBar.Value = 100;
                     if (this.language == "Chinese")

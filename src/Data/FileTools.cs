@@ -180,9 +180,8 @@ namespace GardaNo._0.Data
         /// </summary>
         public DataApplication read(string path)
         {
-            // The array is sized by FormMain.Country before the file is read, so a CE root read
-            // while the country is FCC still fills a 22-slot array, and more than 16 channels in a
-            // file overflow a CE array.
+            // The plan is sized by FormMain.Country here and sized again when the root element
+            // names the other region.
             DataApplication dat = new DataApplication();
             try
             {
@@ -195,10 +194,14 @@ namespace GardaNo._0.Data
                     switch (reader.Name)
                     {
                         case "CE":
-                        FormMain.Country = "CE";
-                        break;
                         case "FCC":
-                        FormMain.Country = "FCC";
+                        // A root of the other region switches to it and sizes the plan to that
+                        // region's channel count before any channel is read.
+                        if (FormMain.Country != reader.Name)
+                        {
+                            FormMain.Country = reader.Name;
+                            dat = new DataApplication();
+                        }
                         break;
                         case "信道数据":
                         case "ChannelInfo":
