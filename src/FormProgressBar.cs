@@ -296,9 +296,6 @@ namespace GardaNo._0
                         wF.bufForData.model = this.appData.model;
                         this.appData = wF.bufForData;
                     }
-                    // OK tells the caller to take appData. Failure results leave DialogResult
-                    // unset, and the form stays open for another Start.
-                    this.DialogResult = DialogResult.OK;
                     if (this.language == "Chinese")
                     {
                         MessageBox.Show("完成", "提示", MessageBoxButtons.OK);
@@ -354,6 +351,13 @@ namespace GardaNo._0
             // Re-enabling the buttons clears the busy state, so the form may close again.
             pB_btnCancel.Enabled = true;                    //使能按钮
             pB_btnStart.Enabled = true;
+            // OK tells the caller to take appData. Failure results leave DialogResult unset, and
+            // the form stays open for another Start. It is set only now that the buttons are
+            // enabled, because Mono runs FormClosing as soon as a modal form's DialogResult is set.
+            if (result == Data.RESULT_STATE.SUCCESS)
+            {
+                this.DialogResult = DialogResult.OK;
+            }
         }
 
         //############ 代理：更新进度 ##############//

@@ -47,7 +47,7 @@ namespace GardaNo.Tests
                 var main = new FormMain();
                 // Mono's Show throws once Load has closed the form.
                 var shown = Ui.AnswerDialogs(() => Assert.Throws<System.ObjectDisposedException>(() => main.Show()), Ui.Answer(DialogResult.OK));
-                Assert.StartsWith("Warning", shown[0]);
+                Assert.StartsWith("Warning Setting.xml file is missing!", shown[0]);
                 Assert.True(main.IsDisposed);
             }
             finally
@@ -65,7 +65,7 @@ namespace GardaNo.Tests
                 Ui.AnswerDialogs(() => Item(main, "tsBtn_New").PerformClick(), Ui.Answer(DialogResult.No));
                 Assert.Equal(0, Ui.Get<DataApplication>(main, "dataApplication").dataChannelInfor[0].PowerMode);
                 var shown = Ui.AnswerDialogs(() => Item(main, "mS_File_New").PerformClick(), Ui.Answer(DialogResult.Yes));
-                Assert.StartsWith("Confirmation", shown[0]);
+                Assert.StartsWith("Confirmation All Data will Clear?", shown[0]);
                 Assert.Equal(1, Ui.Get<DataApplication>(main, "dataApplication").dataChannelInfor[0].PowerMode);
             }
         }

@@ -41,6 +41,11 @@ namespace GardaNo.Tests
             return (T)owner.GetType().GetField(name, Any).GetValue(owner);
         }
 
+        public static void Set(object owner, string name, object value)
+        {
+            owner.GetType().GetField(name, Any).SetValue(owner, value);
+        }
+
         public static object Call(object owner, string name, params object[] args)
         {
             return owner.GetType().GetMethod(name, Any).Invoke(owner, args);
@@ -74,7 +79,9 @@ namespace GardaNo.Tests
                 if (dialog == null)
                     return;
                 known.Add(dialog);
-                shown.Add(string.Join(" ", new[] { dialog.Text }.Concat(Controls(dialog).Select(c => c.Text))));
+                // Mono's message box draws its text itself and keeps it in msgbox_text.
+                var message = dialog.GetType().GetField("msgbox_text", Any);
+                shown.Add(string.Join(" ", new[] { dialog.Text, (string)message?.GetValue(dialog) }.Concat(Controls(dialog).Select(c => c.Text))));
                 if (shown.Count > answers.Length)
                     dialog.DialogResult = DialogResult.Cancel;
                 else
