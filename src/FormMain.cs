@@ -57,6 +57,7 @@ namespace GardaNo._0
         private ToolStripMenuItem mS_Setting;
         private ToolStripMenuItem mS_Setting_CommunicationPort;
         private ToolStripMenuItem mS_Setting_LanguageSelect;
+        private ToolStripMenuItem mS_Setting_Password;
         private ToolStripMenuItem mS_Help;
         private ToolStripMenuItem mS_Help_About;
         private ToolStrip toolStrip;
@@ -766,6 +767,7 @@ namespace GardaNo._0
             this.mS_Setting = new ToolStripMenuItem();
             this.mS_Setting_CommunicationPort = new ToolStripMenuItem();
             this.mS_Setting_LanguageSelect = new ToolStripMenuItem();
+            this.mS_Setting_Password = new ToolStripMenuItem();
             this.mS_Help = new ToolStripMenuItem();
             this.mS_Help_About = new ToolStripMenuItem();
             this.toolStrip = new ToolStrip();
@@ -887,7 +889,8 @@ namespace GardaNo._0
             // 
             this.mS_Setting.DropDownItems.AddRange(new ToolStripItem[] {
                 this.mS_Setting_CommunicationPort,
-                this.mS_Setting_LanguageSelect});
+                this.mS_Setting_LanguageSelect,
+                this.mS_Setting_Password});
             this.mS_Setting.Name = "mS_Setting";
             resources.ApplyResources(this.mS_Setting, "mS_Setting");
             // 
@@ -902,6 +905,12 @@ namespace GardaNo._0
             this.mS_Setting_LanguageSelect.Name = "mS_Setting_LanguageSelect";
             resources.ApplyResources(this.mS_Setting_LanguageSelect, "mS_Setting_LanguageSelect");
             this.mS_Setting_LanguageSelect.Click += new EventHandler(this.mS_Setting_LanguageSelect_Click);
+            // 
+            // mS_Setting_Password
+            // 
+            this.mS_Setting_Password.Name = "mS_Setting_Password";
+            resources.ApplyResources(this.mS_Setting_Password, "mS_Setting_Password");
+            this.mS_Setting_Password.Click += new EventHandler(this.mS_Setting_Password_Click);
             // 
             // mS_Help
             // 

@@ -85,7 +85,12 @@ namespace GardaNo.Tests
                 if (shown.Count > answers.Length)
                     dialog.DialogResult = DialogResult.Cancel;
                 else
-                    answers[shown.Count - 1](dialog);
+                {
+                    // Answered after this tick, since Mono holds a timer's ticks while one runs
+                    // and an answer may open the next dialog.
+                    var answer = answers[shown.Count - 1];
+                    dialog.BeginInvoke(new Action(() => answer(dialog)));
+                }
             };
             timer.Start();
             try
