@@ -23,7 +23,7 @@ namespace GardaNo.Tests
         {
             using (var main = Ui.StartMain())
             {
-                var grid = Ui.Get<FormChannelInfo>(main, "instanceFormChInfo").dGV;
+                var grid = Ui.Grid(main);
                 var channel = Ui.Get<DataApplication>(main, "dataApplication").dataChannelInfor[0];
                 Choose(grid, 0, 3, "D023N");
                 Assert.Equal(1, channel.RxCtsDcs);
@@ -43,7 +43,7 @@ namespace GardaNo.Tests
         {
             using (var main = Ui.StartMain())
             {
-                var grid = Ui.Get<FormChannelInfo>(main, "instanceFormChInfo").dGV;
+                var grid = Ui.Grid(main);
                 Assert.True(grid.Rows[0].Cells[1].ReadOnly && grid.Rows[0].Cells[2].ReadOnly && grid.Rows[0].Cells[6].ReadOnly);
                 Assert.False(grid.Rows[6].Cells[5].ReadOnly);
                 Assert.True(grid.Rows[7].Cells[5].ReadOnly && grid.Rows[13].Cells[5].ReadOnly);

@@ -10,22 +10,12 @@ namespace GardaNo.Tests
 {
     public class MainFormTests
     {
-        static DataGridView Grid(FormMain main)
-        {
-            return Ui.Get<FormChannelInfo>(main, "instanceFormChInfo").dGV;
-        }
-
-        static ToolStripItem Item(FormMain main, string name)
-        {
-            return Ui.Get<ToolStripItem>(main, name);
-        }
-
         [Fact]
         public void StartShowsTheFccPlanAndTheStatusPanel()
         {
             using (var main = Ui.StartMain())
             {
-                var grid = Grid(main);
+                var grid = Ui.Grid(main);
                 Assert.Equal(22, grid.Rows.Count);
                 Assert.Equal("462.56250", grid.Rows[0].Cells[1].Value);
                 Assert.Equal("67.0", grid.Rows[0].Cells[3].Value);
@@ -62,9 +52,9 @@ namespace GardaNo.Tests
             using (var main = Ui.StartMain())
             {
                 Ui.Get<DataApplication>(main, "dataApplication").dataChannelInfor[0].PowerMode = 0;
-                Ui.AnswerDialogs(() => Item(main, "tsBtn_New").PerformClick(), Ui.Answer(DialogResult.No));
+                Ui.AnswerDialogs(() => Ui.Item(main, "tsBtn_New").PerformClick(), Ui.Answer(DialogResult.No));
                 Assert.Equal(0, Ui.Get<DataApplication>(main, "dataApplication").dataChannelInfor[0].PowerMode);
-                var shown = Ui.AnswerDialogs(() => Item(main, "mS_File_New").PerformClick(), Ui.Answer(DialogResult.Yes));
+                var shown = Ui.AnswerDialogs(() => Ui.Item(main, "mS_File_New").PerformClick(), Ui.Answer(DialogResult.Yes));
                 Assert.StartsWith("Confirmation All Data will Clear?", shown[0]);
                 Assert.Equal(1, Ui.Get<DataApplication>(main, "dataApplication").dataChannelInfor[0].PowerMode);
             }
@@ -77,11 +67,11 @@ namespace GardaNo.Tests
             {
                 Ui.Key(main, Keys.Control | Keys.E);
                 Assert.Equal("CE", FormMain.Country);
-                Assert.Equal(16, Grid(main).Rows.Count);
-                Assert.Equal("446.00625", Grid(main).Rows[0].Cells[1].Value);
+                Assert.Equal(16, Ui.Grid(main).Rows.Count);
+                Assert.Equal("446.00625", Ui.Grid(main).Rows[0].Cells[1].Value);
                 Ui.Key(main, Keys.Control | Keys.F);
                 Assert.Equal("FCC", FormMain.Country);
-                Assert.Equal(22, Grid(main).Rows.Count);
+                Assert.Equal(22, Ui.Grid(main).Rows.Count);
             }
         }
     
@@ -91,13 +81,13 @@ namespace GardaNo.Tests
             using (var main = Ui.StartMain())
             {
                 var system = Ui.Get<DataApplication>(main, "dataApplication").dataSysInfor;
-                Ui.AnswerDialogs(() => Item(main, "tsBtn_SysInfo").PerformClick(), f =>
+                Ui.AnswerDialogs(() => Ui.Item(main, "tsBtn_SysInfo").PerformClick(), f =>
                 {
                     Ui.Get<ComboBox>(f, "cbB_TOT").SelectedValue = 18;
                     Ui.Click(f, "btn_Cancel");
                 });
                 Assert.Equal(6, system.TimeOutTOT);
-                Ui.AnswerDialogs(() => Item(main, "mS_Edit_SystemInfo").PerformClick(), f =>
+                Ui.AnswerDialogs(() => Ui.Item(main, "mS_Edit_SystemInfo").PerformClick(), f =>
                 {
                     Ui.Get<ComboBox>(f, "cbB_TOT").SelectedValue = 18;
                     Ui.Get<CheckBox>(f, "BTSwitchCK").Checked = false;
@@ -119,7 +109,7 @@ namespace GardaNo.Tests
             {
                 using (var main = Ui.StartMain())
                 {
-                    Ui.AnswerDialogs(() => Item(main, "mS_Setting_CommunicationPort").PerformClick(), f =>
+                    Ui.AnswerDialogs(() => Ui.Item(main, "mS_Setting_CommunicationPort").PerformClick(), f =>
                     {
                         Ui.Get<ComboBox>(f, "cbB_Port").SelectedItem = port;
                         Ui.Click(f, "btn_OK");
@@ -145,24 +135,24 @@ namespace GardaNo.Tests
             {
                 try
                 {
-                    Ui.AnswerDialogs(() => Item(main, "mS_Setting_LanguageSelect").PerformClick(), f =>
+                    Ui.AnswerDialogs(() => Ui.Item(main, "mS_Setting_LanguageSelect").PerformClick(), f =>
                     {
                         Ui.Get<RadioButton>(f, "rB_Chinese").Checked = true;
                         Ui.Click(f, "btn_OK");
                     });
                     Settings.Default.Reload();
                     Assert.Equal("Chinese", Settings.Default.lang);
-                    Assert.Equal(new[] { "文件", "另存为", "读频" }, new[] { "mS_File", "mS_File_SaveAs", "tsBtn_Read" }.Select(n => Item(main, n).Text));
-                    Assert.Equal("接收频率(MHz)", Grid(main).Columns[1].HeaderText);
-                    Assert.Equal("高", Grid(main).Rows[0].Cells[5].Value);
+                    Assert.Equal(new[] { "文件", "另存为", "读频" }, new[] { "mS_File", "mS_File_SaveAs", "tsBtn_Read" }.Select(n => Ui.Item(main, n).Text));
+                    Assert.Equal("接收频率(MHz)", Ui.Grid(main).Columns[1].HeaderText);
+                    Assert.Equal("高", Ui.Grid(main).Rows[0].Cells[5].Value);
                     Assert.Equal("软件版本: V1.1.2", Ui.Get<Label>(main, "label_model").Text);
                 }
                 finally
                 {
                     main.changeFormLanguage("English");
                 }
-                Assert.Equal("Save As", Item(main, "mS_File_SaveAs").Text);
-                Assert.Equal("HIGH", Grid(main).Rows[0].Cells[5].Value);
+                Assert.Equal("Save As", Ui.Item(main, "mS_File_SaveAs").Text);
+                Assert.Equal("HIGH", Ui.Grid(main).Rows[0].Cells[5].Value);
             }
         }
 
@@ -171,7 +161,7 @@ namespace GardaNo.Tests
         {
             using (var main = Ui.StartMain())
             {
-                var shown = Ui.AnswerDialogs(() => Item(main, "mS_Help_About").PerformClick(), Ui.Answer(DialogResult.OK));
+                var shown = Ui.AnswerDialogs(() => Ui.Item(main, "mS_Help_About").PerformClick(), Ui.Answer(DialogResult.OK));
                 Assert.Contains("RB39 V1.1.2", shown[0]);
             }
         }
@@ -180,7 +170,7 @@ namespace GardaNo.Tests
         public void ExitClosesTheProgram()
         {
             var main = Ui.StartMain();
-            Item(main, "mS_File_Exit").PerformClick();
+            Ui.Item(main, "mS_File_Exit").PerformClick();
             Assert.True(main.IsDisposed);
         }
     }

@@ -45,7 +45,7 @@ namespace GardaNo.Tests
             var stored = new List<string>();
             using (var main = Ui.StartMain())
             {
-                var shown = Ui.AnswerDialogs(() => Ui.Get<ToolStripItem>(main, "mS_Setting_Password").PerformClick(),
+                var shown = Ui.AnswerDialogs(() => Ui.Item(main, "mS_Setting_Password").PerformClick(),
                     f =>
                     {
                         stored.Add(Change(f, "wrong", "abc", "abc"));

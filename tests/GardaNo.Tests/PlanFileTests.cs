@@ -10,13 +10,6 @@ namespace GardaNo.Tests
 {
     public class PlanFileTests
     {
-        static string Describe(DataApplication plan)
-        {
-            var values = plan.dataChannelInfor.Cast<object>().Concat(new object[] { plan.dataSysInfor })
-                .SelectMany(o => o.GetType().GetProperties().Select(p => p.Name + "=" + p.GetValue(o)));
-            return string.Join(" ", values);
-        }
-
         static string NewPath()
         {
             return Path.Combine(Path.GetTempPath(), System.Guid.NewGuid() + ".xml");
@@ -33,15 +26,15 @@ namespace GardaNo.Tests
                 plan.dataChannelInfor[2].RxByCtcOrDcsFlag = true;
                 plan.dataChannelInfor[3].BusyLock = 1;
                 plan.dataSysInfor.TimeOutTOT = 18;
-                string saved = Describe(plan);
-                Ui.AnswerDialogs(() => Ui.Get<ToolStripItem>(main, "mS_File_SaveAs").PerformClick(), Ui.ChooseFile(path));
+                string saved = Ui.Describe(plan);
+                Ui.AnswerDialogs(() => Ui.Item(main, "mS_File_SaveAs").PerformClick(), Ui.ChooseFile(path));
                 Assert.Contains("<DataChannelInfo>", File.ReadAllText(path));
 
-                Ui.AnswerDialogs(() => Ui.Get<ToolStripItem>(main, "mS_File_New").PerformClick(), Ui.Answer(DialogResult.Yes));
-                Assert.NotEqual(saved, Describe(Ui.Get<DataApplication>(main, "dataApplication")));
-                Ui.AnswerDialogs(() => Ui.Get<ToolStripItem>(main, "tsBtn_Open").PerformClick(), Ui.ChooseFile(path));
-                Assert.Equal(saved, Describe(Ui.Get<DataApplication>(main, "dataApplication")));
-                Assert.Equal("D032N", Ui.Get<FormChannelInfo>(main, "instanceFormChInfo").dGV.Rows[2].Cells[3].Value);
+                Ui.AnswerDialogs(() => Ui.Item(main, "mS_File_New").PerformClick(), Ui.Answer(DialogResult.Yes));
+                Assert.NotEqual(saved, Ui.Describe(Ui.Get<DataApplication>(main, "dataApplication")));
+                Ui.AnswerDialogs(() => Ui.Item(main, "tsBtn_Open").PerformClick(), Ui.ChooseFile(path));
+                Assert.Equal(saved, Ui.Describe(Ui.Get<DataApplication>(main, "dataApplication")));
+                Assert.Equal("D032N", Ui.Grid(main).Rows[2].Cells[3].Value);
             }
         }
     
@@ -65,7 +58,7 @@ namespace GardaNo.Tests
                 Settings.Default.lang = lang;
             }
             Assert.Contains("<信道参数列表>", File.ReadAllText(path));
-            Assert.Equal(Describe(plan), Describe(new FileTools().read(path)));
+            Assert.Equal(Ui.Describe(plan), Ui.Describe(new FileTools().read(path)));
         }
 
         [Fact]
@@ -75,19 +68,19 @@ namespace GardaNo.Tests
             string fcc = NewPath();
             using (var main = Ui.StartMain())
             {
-                var grid = Ui.Get<FormChannelInfo>(main, "instanceFormChInfo").dGV;
-                Ui.AnswerDialogs(() => Ui.Get<ToolStripItem>(main, "mS_File_SaveAs").PerformClick(), Ui.ChooseFile(fcc));
+                var grid = Ui.Grid(main);
+                Ui.AnswerDialogs(() => Ui.Item(main, "mS_File_SaveAs").PerformClick(), Ui.ChooseFile(fcc));
                 Ui.Key(main, Keys.Control | Keys.E);
-                Ui.AnswerDialogs(() => Ui.Get<ToolStripItem>(main, "mS_File_SaveAs").PerformClick(), Ui.ChooseFile(ce));
+                Ui.AnswerDialogs(() => Ui.Item(main, "mS_File_SaveAs").PerformClick(), Ui.ChooseFile(ce));
                 Assert.StartsWith("<CE>", File.ReadAllLines(ce)[1]);
 
                 Ui.Key(main, Keys.Control | Keys.F);
-                Ui.AnswerDialogs(() => Ui.Get<ToolStripItem>(main, "mS_File_Open").PerformClick(), Ui.ChooseFile(ce));
+                Ui.AnswerDialogs(() => Ui.Item(main, "mS_File_Open").PerformClick(), Ui.ChooseFile(ce));
                 Assert.Equal("CE", FormMain.Country);
                 Assert.Equal(16, grid.Rows.Count);
                 Assert.True(Ui.Get<ToolStripMenuItem>(main, "mS_Program_Read").Checked);
 
-                Ui.AnswerDialogs(() => Ui.Get<ToolStripItem>(main, "mS_File_Open").PerformClick(), Ui.ChooseFile(fcc));
+                Ui.AnswerDialogs(() => Ui.Item(main, "mS_File_Open").PerformClick(), Ui.ChooseFile(fcc));
                 Assert.Equal("FCC", FormMain.Country);
                 Assert.Equal(22, grid.Rows.Count);
                 Assert.Equal("462.72500", grid.Rows[21].Cells[1].Value);

@@ -48,7 +48,7 @@ namespace GardaNo.Tests
         static string Transfer(FormMain main, string button)
         {
             Form progress = null;
-            var shown = Ui.AnswerDialogs(() => Ui.Get<ToolStripItem>(main, button).PerformClick(),
+            var shown = Ui.AnswerDialogs(() => Ui.Item(main, button).PerformClick(),
                 f =>
                 {
                     progress = f;
@@ -71,13 +71,6 @@ namespace GardaNo.Tests
             return shown[1];
         }
 
-        static string Describe(DataApplication plan)
-        {
-            return string.Join(" ", plan.dataChannelInfor.Take(FormMain.Country == "CE" ? 16 : 22).Cast<object>()
-                .Concat(new object[] { plan.dataSysInfor })
-                .SelectMany(o => o.GetType().GetProperties().Select(p => p.Name + "=" + p.GetValue(o))));
-        }
-
         [Fact]
         public void ReadShowsWhatTheRadioHolds()
         {
@@ -92,7 +85,7 @@ namespace GardaNo.Tests
                 Assert.Equal(new[] { 12, 3, 4, 0, 1 }, new[] { plan.dataSysInfor.TimeOutTOT, plan.dataSysInfor.VoxLevel,
                     plan.dataSysInfor.VoxDelayTime, plan.dataSysInfor.VoiceAnnunciation, plan.dataSysInfor.ProgramKeyType });
                 Assert.Equal("Software Version: V1.3.5", Ui.Get<Label>(main, "label_model").Text);
-                Assert.Equal("D165N", Ui.Get<FormChannelInfo>(main, "instanceFormChInfo").dGV.Rows[1].Cells[4].Value);
+                Assert.Equal("D165N", Ui.Grid(main).Rows[1].Cells[4].Value);
             }
         }
 
@@ -111,13 +104,13 @@ namespace GardaNo.Tests
                 plan.dataChannelInfor[last].ChannelEnable = 0;
                 plan.dataSysInfor.TimeOutTOT = 18;
                 plan.dataSysInfor.BTEnableSwitch = 0;
-                string written = Describe(plan);
+                string written = Ui.Describe(plan);
                 Assert.StartsWith("Tip Complete", Transfer(main, "tsBtn_Write"));
                 Assert.StartsWith("12 ", File.ReadAllLines(memory).Last());
 
-                Ui.AnswerDialogs(() => Ui.Get<ToolStripItem>(main, "tsBtn_New").PerformClick(), Ui.Answer(DialogResult.Yes));
+                Ui.AnswerDialogs(() => Ui.Item(main, "tsBtn_New").PerformClick(), Ui.Answer(DialogResult.Yes));
                 Assert.StartsWith("Tip Complete", Transfer(main, "tsBtn_Read"));
-                Assert.Equal(written, Describe(Ui.Get<DataApplication>(main, "dataApplication")));
+                Assert.Equal(written, Ui.Describe(Ui.Get<DataApplication>(main, "dataApplication")));
             }
         }
 

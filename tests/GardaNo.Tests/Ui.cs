@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GardaNo._0;
+using GardaNo._0.Data;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -39,6 +40,26 @@ namespace GardaNo.Tests
         public static T Get<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+        }
+
+        public static ToolStripItem Item(FormMain main, string name)
+        {
+            return Get<ToolStripItem>(main, name);
+        }
+
+        public static DataGridView Grid(FormMain main)
+        {
+            return Get<FormChannelInfo>(main, "instanceFormChInfo").dGV;
+        }
+
+        /// <summary>
+        /// Every value of every channel and of the system block, for comparing two plans.
+        /// </summary>
+        public static string Describe(DataApplication plan)
+        {
+            var values = plan.dataChannelInfor.Cast<object>().Concat(new object[] { plan.dataSysInfor })
+                .SelectMany(o => o.GetType().GetProperties().Select(p => p.Name + "=" + p.GetValue(o)));
+            return string.Join(" ", values);
         }
 
         public static void Set(object owner, string name, object value)
