@@ -180,8 +180,6 @@ namespace GardaNo._0.Data
         /// </summary>
         public DataApplication read(string path)
         {
-            // The plan is sized by FormMain.Country here and sized again when the root element
-            // names the other region.
             DataApplication dat = new DataApplication();
             try
             {

@@ -1,5 +1,4 @@
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using GardaNo._0;
 using GardaNo._0.Data;
