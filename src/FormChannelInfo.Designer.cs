@@ -426,6 +426,7 @@ namespace GardaNo._0
             {
                 dgvTxtx = (DataGridViewTextBoxEditingControl)e.Control;
                dgvTxtx.SelectAll();
+                dgvTxtx.KeyPress -= new KeyPressEventHandler(Cells_KeyPress);
                 dgvTxtx.KeyPress += new KeyPressEventHandler(Cells_KeyPress);
             }
         }

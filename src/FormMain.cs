@@ -98,7 +98,7 @@ namespace GardaNo._0
                     if (appLayers == null)
                     {
                         // 创建该应用程序中Layers注册表子键
-                        appLayers = Registry.LocalMachine.CreateSubKey("SoftWare\\Microsoft" + "\\Windows NT\\CurrentVersion\\AppCompatFlags\\Layers");
+                        appLayers = Registry.CurrentUser.CreateSubKey("SoftWare\\Microsoft" + "\\Windows NT\\CurrentVersion\\AppCompatFlags\\Layers");
                     }
                     // 获取该应用程序中Layers注册表子键下所有键值
                     if (appLayers.GetValue(path) == null)//如果没有相关键值
@@ -226,11 +226,12 @@ namespace GardaNo._0
         {
             //使用绝对路径
             string fileFullname = AppDomain.CurrentDomain.BaseDirectory + "Setting.xml";
+            XmlReader reader = null;
             try
             {
                 // Any exception is treated as a missing file, including a parse error or a "软件版本"
                 // element without an attribute. The load handler then closes the form.
-                XmlReader reader = XmlReader.Create(fileFullname); //找到对应的文件
+                reader = XmlReader.Create(fileFullname); //找到对应的文件
 
                 while (reader.Read())   //读取节点中的数据
                 {
@@ -241,7 +242,6 @@ namespace GardaNo._0
                         dataApplication.model = reader.GetAttribute(0);
                     }
                 }
-                reader.Close();
                 return true;
             }
             catch
@@ -255,6 +255,13 @@ namespace GardaNo._0
                     MessageBox.Show("Setting.xml file is missing!", "Warning", MessageBoxButtons.OK);
                 }
                 return false;
+            }
+            finally
+            {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 
 namespace GardaNo._0
@@ -31,15 +32,15 @@ namespace GardaNo._0
             oldPwd = tB_CurMM.Text;
             newPwd = tB_ModifyMM.Text;
             ckNewPwd = tB_CheckedMM.Text;
-            // Exact, case-sensitive match against the stored value. Whitespace is not trimmed.
-            if (oldPwd.Equals(pwd))//输入当前密码正确
+            // Exact, case-sensitive match against the stored hash. Whitespace is not trimmed.
+            if (HashPassword(oldPwd, pwd).Equals(pwd))//输入当前密码正确
             {
                 if (newPwd.Equals(ckNewPwd))//两次输入的新密码一致
                 {
 
-                    // Saved only when the old password matched and both new entries agree. Any
-                    // string is accepted as the new password.
-                    GardaNo._0.Properties.Settings.Default.passWord = newPwd;
+                    // Saved, as its hash, only when the old password matched and both new entries
+                    // agree. Any string is accepted as the new password.
+                    GardaNo._0.Properties.Settings.Default.passWord = HashPassword(newPwd, "");
                     GardaNo._0.Properties.Settings.Default.Save();
 
                     if (lang == "Chinese")
@@ -93,6 +94,35 @@ namespace GardaNo._0
         #endregion “取消” 按钮“
 
         #region 其他函數
+        /// <summary>
+        /// The settings keep a password as "salt:hash" (Base64, PBKDF2 with SHA-256), never as
+        /// itself; the empty password, which asks for none at start, stays empty. With a stored
+        /// hash its salt is used again, so the result equals it only for the right password.
+        /// </summary>
+        internal static string HashPassword(string password, string stored)
+        {
+            if (password == "")
+            {
+                return "";
+            }
+            byte[] salt = new byte[16];
+            if (stored == "")
+            {
+                using (RNGCryptoServiceProvider random = new RNGCryptoServiceProvider())
+                {
+                    random.GetBytes(salt);
+                }
+            }
+            else
+            {
+                salt = Convert.FromBase64String(stored.Split(':')[0]);
+            }
+            using (Rfc2898DeriveBytes hash = new Rfc2898DeriveBytes(password, salt, 10000, HashAlgorithmName.SHA256))
+            {
+                return Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(hash.GetBytes(32));
+            }
+        }
+
         /// <summary>
         /// 更改窗体语言
         /// </summary>

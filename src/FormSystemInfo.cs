@@ -128,9 +128,9 @@ namespace GardaNo._0
         private void loadData()         //将源数据加载到缓存
         {
             //Time Out Timer
-            if (systemInfoDat.TimeOutTOT > 300)
+            if (systemInfoDat.TimeOutTOT > 18)
             {
-                systemInfoDat.TimeOutTOT = 300;
+                systemInfoDat.TimeOutTOT = 18;
             }
             bufForDat.TimeOutTOT = systemInfoDat.TimeOutTOT;
 

@@ -21,7 +21,7 @@ namespace GardaNo._0
         string lang = "";
         private void btn_OK_Click(object sender, EventArgs e)
         {
-            if (tB_MM.Text.Equals(pwd))//密码正确
+            if (FormModifyMM.HashPassword(tB_MM.Text, pwd).Equals(pwd))//密码正确
             {
                 this.DialogResult = DialogResult.Yes;
             }

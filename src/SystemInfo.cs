@@ -627,10 +627,10 @@ namespace GardaNo._0
         /// </summary>
         private void loadData()
         {
-            // Time-out is capped at 300 before it is copied.
-            if (systemInfoDat.TimeOutTOT > 300)
+            // Time-out is capped at 18, the top list entry "180", before it is copied.
+            if (systemInfoDat.TimeOutTOT > 18)
             {
-                systemInfoDat.TimeOutTOT = 300;
+                systemInfoDat.TimeOutTOT = 18;
             }
             bufForDat.TimeOutTOT = systemInfoDat.TimeOutTOT;
             bufForDat.VoiceAnnunciation = systemInfoDat.VoiceAnnunciation;

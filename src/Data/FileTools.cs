@@ -181,10 +181,11 @@ namespace GardaNo._0.Data
         public DataApplication read(string path)
         {
             DataApplication dat = new DataApplication();
+            XmlReader reader = null;
             try
             {
                 int temp_channel = 0;
-                XmlReader reader = XmlReader.Create(path);
+                reader = XmlReader.Create(path);
                 while (reader.Read())
                 {
                     // Read() reports end tags too; they carry the same name but have no
@@ -235,13 +236,18 @@ namespace GardaNo._0.Data
                         break;
                     }
                 }
-                // The reader is not closed if an exception is raised above.
-                reader.Close();
                 return dat;
             }
             catch
             {
                 return null;
+            }
+            finally
+            {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
             }
 
         }

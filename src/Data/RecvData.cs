@@ -38,11 +38,9 @@ namespace GardaNo._0.Data
             return bodyDataArray;
         }
 
-        /// <summary>
-        /// Appends to a field, so a second call repeats the body text.
-        /// </summary>
         public override string ToString()
         {
+            toStr = "";
             foreach (string s in getBodyDataBuffer())
             {
                 toStr += s;

@@ -73,6 +73,7 @@ namespace GardaNo._0.Data
         private System.Timers.Timer timer;
         public bool flagTransmitting;
         private bool flagRetry;
+        private bool flagSwitchPort;
 
         private RecvData recvData;
 
@@ -194,6 +195,10 @@ namespace GardaNo._0.Data
             {
                 return RESULT_STATE.FAIL;
             }
+            finally
+            {
+                timer.Dispose();
+            }
         }
 
         /// <summary>
@@ -234,6 +239,30 @@ namespace GardaNo._0.Data
                     switch (state)
                     {
                         case STATE.STATE_HANDSHAKE1:
+                            // The timer asks for the next port, and it is switched here, by the
+                            // only thread that uses the port.
+                            if (flagSwitchPort)
+                            {
+                                flagSwitchPort = false;
+                                CloseComPort();
+                                string[] ports = SerialPort.GetPortNames();
+                                // pIdx is static, so the port scan position is shared by all
+                                // instances. handShake resets it to 0 so that each new session
+                                // starts from the first port.
+                                if (pIdx < ports.Length)
+                                {
+                                    if (ConfigComPort(ports[pIdx++]))
+                                    {
+                                        timesForRetry = 5;
+                                        flagRetry = false;
+                                    }
+                                }
+                                else
+                                {
+                                    flagTransmitting = false;
+                                    break;
+                                }
+                            }
                             sp.Write(RequestVerSion, 0, RequestVerSion.Length);
                             state = STATE.STATE_HANDSHAKE2;
                             flagRetry = false;
@@ -434,7 +463,7 @@ namespace GardaNo._0.Data
                                     recvData = new RecvData(recvBuffer);
                                     string[] bodyDataTemp = recvData.getBodyDataBuffer();
                                     // 处理16进制数据
-                                    if (recvBuffer[0] != 0xFF)
+                                    if (recvBuffer[4] != 0xFF)
                                     {
                                         explainSystemData1(bodyDataTemp);
                                         state = STATE.STATE_READ5;
@@ -686,11 +715,11 @@ namespace GardaNo._0.Data
             try
             {
                 // The frequency string is in MHz with five decimal places, scaled to an integer in
-                // units of 10 Hz. For example, "462.56250" becomes 46256250. BitConverter returns
-                // the bytes least significant first on the usual little-endian Windows hosts, so
-                // the caller copies them in reverse to put the most significant byte first on the
-                // wire.
-                result = BitConverter.GetBytes((uint)(double.Parse(freq) * 100000));
+                // units of 10 Hz, rounded to the nearest. For example, "462.56250" becomes 46256250.
+                // BitConverter returns the bytes least significant first on the usual little-endian
+                // Windows hosts, so the caller copies them in reverse to put the most significant
+                // byte first on the wire.
+                result = BitConverter.GetBytes((uint)Math.Round(double.Parse(freq) * 100000));
             }
             catch
             {
@@ -759,34 +788,18 @@ namespace GardaNo._0.Data
         /// </summary>
         private void Timer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            string[] ports = SerialPort.GetPortNames();
             if (!flagRetry)
             {
                 flagRetry = true;
                 // When the count runs out during HANDSHAKE2, the next port name from the system
-                // list is tried instead of failing. Any other state stops the transfer, and the
-                // running loop then returns its failure value.
+                // list is tried instead of failing; handShake's loop switches to it before its
+                // next version request. Any other state stops the transfer, and the running loop
+                // then returns its failure value.
                 if (--timesForRetry == 0)
                 {
                     if(state == STATE.STATE_HANDSHAKE2)
                     {
-                        CloseComPort();
-                        // pIdx is static, so the port scan position is shared by all instances.
-                        // handShake resets it to 0 so that each new session starts from the first
-                        // port.
-                        if (pIdx < ports.Length)
-                        {
-                            if (ConfigComPort(ports[pIdx++]))
-                            {
-                                timesForRetry = 5;
-                                flagRetry = false;
-                                state = STATE.STATE_HANDSHAKE1;
-                            }
-                        }
-                        else
-                        {
-                            flagTransmitting = false;
-                        }
+                        flagSwitchPort = true;
                     }
                     else
                     {
@@ -816,7 +829,7 @@ namespace GardaNo._0.Data
         private byte[] SerialReadDataHeader()
         {
             int length = sp.ReadByte();
-            byte[] data = new byte[length];
+            byte[] data = new byte[Math.Max(length, 2)];
             for (int i = 0; i + 2 < length; i++)
             {
                 data[i + 2] = Convert.ToByte(sp.ReadByte());
@@ -871,7 +884,8 @@ namespace GardaNo._0.Data
 
         private bool ReturnCheckNumBool(byte[] serialRecvBuffer)
         {
-            if (CheckNumDatas(serialRecvBuffer) == serialRecvBuffer[serialRecvBuffer.Length - 2])
+            // A frame needs at least its header, length, command, sub-command, checksum and tail.
+            if (serialRecvBuffer.Length >= 6 && CheckNumDatas(serialRecvBuffer) == serialRecvBuffer[serialRecvBuffer.Length - 2])
             {
                 return true;
             }

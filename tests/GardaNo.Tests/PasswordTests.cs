@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using GardaNo._0;
 using GardaNo._0.Properties;
@@ -53,19 +54,21 @@ namespace GardaNo.Tests
                         stored.Add(Change(f, "", "abc", "abc"));
                     },
                     Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK));
-                Assert.Equal(new[] { "", "", "abc" }, stored);
+                Assert.Equal(new[] { "", "" }, stored.Take(2));
+                Assert.DoesNotContain("abc", stored[2]);
                 Assert.Contains("Old password doesn't match!", shown[1]);
                 Assert.Contains("New password doesn't match !", shown[2]);
                 Assert.Contains("Successful!", shown[3]);
             }
             Settings.Default.Reload();
-            Assert.Equal("abc", Settings.Default.passWord);
+            Assert.Equal(stored[2], Settings.Default.passWord);
+            Ui.AnswerDialogs(() => Ui.StartMain().Dispose(), LogIn("abc"));
         }
 
         [Fact]
         public void StartAsksForTheStoredPassword()
         {
-            Settings.Default.passWord = "abc";
+            Settings.Default.passWord = FormModifyMM.HashPassword("abc", "");
             var shown = Ui.AnswerDialogs(() => Ui.StartMain().Dispose(),
                 f =>
                 {

@@ -115,6 +115,14 @@ namespace GardaNo.Tests
         }
 
         [Fact]
+        public void AFrameTooShortForItsFieldsIsAskedAgain()
+        {
+            var transfer = new WriFreq(new MySerialPort(), new DataApplication(), WRIFREQ_DIR.DIR_READ);
+            // The checksum 04 is right, but the frame has no sub-command and no payload.
+            Assert.False((bool)Ui.Call(transfer, "ReturnCheckNumBool", new byte[] { 0xAA, 0x04, 0x04, 0xBB }));
+        }
+
+        [Fact]
         public void RadioOfTheOtherRegionIsRefused()
         {
             using (var main = StartWithRadio("CE", "FCC"))
