@@ -263,7 +263,6 @@ namespace GardaNo._0
                 SendKeys.Send("{TAB}");
                 if (this.dGV.CurrentCell != null)
                 {
-                    int Row = this.dGV.CurrentCell.RowIndex;
                     if (this.dGV.CurrentCell.ColumnIndex == 9)
                     {
                         SendKeys.Send("{TAB}");

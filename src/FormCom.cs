@@ -15,7 +15,7 @@ namespace GardaNo._0
         {
             InitializeComponent();
             this.portName = portName;
-            lang = GardaNo._0.Properties.Settings.Default.lang;
+            lang = Properties.Settings.Default.lang;
             ChangeFormLanguage(lang);
             cbB_Port.Items.AddRange(SerialPort.GetPortNames());
             cbB_Port.SelectedItem = portName;
@@ -28,8 +28,8 @@ namespace GardaNo._0
             if (cbB_Port.SelectedItem != null)
             {
                 portName = cbB_Port.SelectedItem.ToString();
-                GardaNo._0.Properties.Settings.Default.comPort = portName;
-                GardaNo._0.Properties.Settings.Default.Save();
+                Properties.Settings.Default.comPort = portName;
+                Properties.Settings.Default.Save();
             }
             this.DialogResult = DialogResult.OK;
         }

@@ -12,7 +12,7 @@ namespace GardaNo._0
         public FormLanguage()
         {
             InitializeComponent();
-            lang = GardaNo._0.Properties.Settings.Default.lang;
+            lang = Properties.Settings.Default.lang;
             ChangeFormLanguage(lang);
             rB_Chinese.Checked = lang == "Chinese";
             rB_English.Checked = lang != "Chinese";
@@ -21,7 +21,7 @@ namespace GardaNo._0
         string lang = "";
         private void btn_OK_Click(object sender, EventArgs e)
         {
-            GardaNo._0.Properties.Settings.Default.lang = rB_Chinese.Checked ? "Chinese" : "English";
+            Properties.Settings.Default.lang = rB_Chinese.Checked ? "Chinese" : "English";
             this.DialogResult = DialogResult.OK;
         }
 

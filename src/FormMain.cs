@@ -86,7 +86,7 @@ namespace GardaNo._0
              * 如果检测到运行在XP或Win7系统上，
              * 就在注册表的“Layers”中加入“WIN2000”
             */
-            String path = System.Environment.CurrentDirectory + "\\Ralmevik CPS.exe";
+            String path = Environment.CurrentDirectory + "\\Ralmevik CPS.exe";
             // Runs only on Windows NT versions 5.1 and 6.1. Once a layer value exists for the
             // path, the restart branch is skipped, so later starts run normally.
             if (systemPlatform == PlatformID.Win32NT && minorNo == 1)
@@ -110,7 +110,7 @@ namespace GardaNo._0
                         Application.ExitThread();
                         Application.Exit();
                         Application.Restart();
-                        System.Diagnostics.Process.GetCurrentProcess().Kill();
+                        Process.GetCurrentProcess().Kill();
 
                     }
                 }
@@ -121,8 +121,7 @@ namespace GardaNo._0
             lang = Properties.Settings.Default.lang;
             appPwd = Properties.Settings.Default.passWord;
             portName = Properties.Settings.Default.comPort;
-            Size size = new Size(32, 32);
-            toolStrip.ImageScalingSize = size;//设置图片大小
+            toolStrip.ImageScalingSize = new Size(32, 32);//设置图片大小
 
             //做一些切换，让编程菜单移到最后
             ToolStripItem item = menuStrip.Items[2];
@@ -286,7 +285,7 @@ namespace GardaNo._0
             //如果频点页没有显示则不提示确定,点击“新建”菜单将清空频点页和系统信息页所有数据
             if (!instanceFormChInfo.Visible)
             {
-                dataApplication = new Data.DataApplication();
+                dataApplication = new DataApplication();
                 instanceFormChInfo.LoadData(dataApplication.dataChannelInfor);
                 getSettingFile();
                 filePath = null;
@@ -297,7 +296,7 @@ namespace GardaNo._0
             {
                 if (suggestionForClearData() == DialogResult.Yes)
                 {
-                    dataApplication = new Data.DataApplication();
+                    dataApplication = new DataApplication();
                     instanceFormChInfo.LoadData(dataApplication.dataChannelInfor);
                     getSettingFile();
                     filePath = null;
@@ -556,13 +555,13 @@ namespace GardaNo._0
         private void mS_Setting_LanguageSelect_Click(Object sender, EventArgs e)
         {
             FormLanguage formLanguage = new FormLanguage();
-            if (System.Windows.Forms.DialogResult.OK == formLanguage.ShowDialog())
+            if (DialogResult.OK == formLanguage.ShowDialog())
             {
                 // The language dialog stores its choice in the settings, and the form compares
                 // that against its cached value to decide whether to relabel.
-                if (lang != GardaNo._0.Properties.Settings.Default.lang)
+                if (lang != Properties.Settings.Default.lang)
                 {
-                    lang = GardaNo._0.Properties.Settings.Default.lang;
+                    lang = Properties.Settings.Default.lang;
                     changeFormLanguage(lang);
                 }
             }
@@ -602,20 +601,20 @@ namespace GardaNo._0
         public void changeFormLanguage(string lang)
         {
             //修改全局语言
-            GardaNo._0.Properties.Settings.Default.lang = lang;
+            Properties.Settings.Default.lang = lang;
             // Saving here also persists the choice for the next start, including the call made
             // from the load handler.
-            GardaNo._0.Properties.Settings.Default.Save();
+            Properties.Settings.Default.Save();
 
             if (lang == "Chinese")
             {
                 // The UI culture must be set before the resource manager applies resources,
                 // because ApplyResources picks the culture-specific strings from it.
-                System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo("zh-CN");
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("zh-CN");
             }
             else
             {
-                System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
             }
 
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FormMain));
@@ -667,21 +666,21 @@ namespace GardaNo._0
             //替换图片资源
             if (lang == "Chinese")
             {
-                tsBtn_New.Image = (Image)Properties.Resources.New;
-                tsBtn_Open.Image = (Image)Properties.Resources.Open;
-                tsBtn_Save.Image = (Image)Properties.Resources.Save;
-                tsBtn_SysInfo.Image = (Image)Properties.Resources.SystemInfo;
-                tsBtn_Read.Image = (Image)Properties.Resources.Read;
-                tsBtn_Write.Image = (Image)Properties.Resources.Write;
+                tsBtn_New.Image = Properties.Resources.New;
+                tsBtn_Open.Image = Properties.Resources.Open;
+                tsBtn_Save.Image = Properties.Resources.Save;
+                tsBtn_SysInfo.Image = Properties.Resources.SystemInfo;
+                tsBtn_Read.Image = Properties.Resources.Read;
+                tsBtn_Write.Image = Properties.Resources.Write;
             }
             else
             {
-                tsBtn_New.Image = (Image)Properties.Resources.New_Eng;
-                tsBtn_Open.Image = (Image)Properties.Resources.Open_Eng;
-                tsBtn_Save.Image = (Image)Properties.Resources.Save_Eng;
-                tsBtn_SysInfo.Image = (Image)Properties.Resources.SystemInfo_Eng;
-                tsBtn_Read.Image = (Image)Properties.Resources.Read_Eng;
-                tsBtn_Write.Image = (Image)Properties.Resources.Write_Eng;
+                tsBtn_New.Image = Properties.Resources.New_Eng;
+                tsBtn_Open.Image = Properties.Resources.Open_Eng;
+                tsBtn_Save.Image = Properties.Resources.Save_Eng;
+                tsBtn_SysInfo.Image = Properties.Resources.SystemInfo_Eng;
+                tsBtn_Read.Image = Properties.Resources.Read_Eng;
+                tsBtn_Write.Image = Properties.Resources.Write_Eng;
             }
 
 
@@ -709,7 +708,7 @@ namespace GardaNo._0
             }
             mS_Program_Write.Checked = true;
             mS_Program_Read.Checked = false;
-            FormMain.Country = "FCC";
+            Country = "FCC";
             dataApplication = new DataApplication();
             instanceFormChInfo.Clear();
             instanceFormChInfo.LoadData(dataApplication.dataChannelInfor);
@@ -729,7 +728,7 @@ namespace GardaNo._0
             {
                 return;
             }
-            FormMain.Country = "CE";
+            Country = "CE";
             mS_Program_Write.Checked = false;
             mS_Program_Read.Checked = true;
             dataApplication = new DataApplication();
@@ -951,7 +950,7 @@ namespace GardaNo._0
             // tsBtn_New
             // 
             this.tsBtn_New.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.tsBtn_New.Image = (Image)Properties.Resources.New;
+            this.tsBtn_New.Image = Properties.Resources.New;
             resources.ApplyResources(this.tsBtn_New, "tsBtn_New");
             this.tsBtn_New.Name = "tsBtn_New";
             this.tsBtn_New.Click += new EventHandler(this.mS_File_New_Click);
@@ -959,7 +958,7 @@ namespace GardaNo._0
             // tsBtn_Open
             // 
             this.tsBtn_Open.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.tsBtn_Open.Image = (Image)Properties.Resources.Open;
+            this.tsBtn_Open.Image = Properties.Resources.Open;
             resources.ApplyResources(this.tsBtn_Open, "tsBtn_Open");
             this.tsBtn_Open.Name = "tsBtn_Open";
             this.tsBtn_Open.Click += new EventHandler(this.mS_File_Open_Click);
@@ -967,7 +966,7 @@ namespace GardaNo._0
             // tsBtn_Save
             // 
             this.tsBtn_Save.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.tsBtn_Save.Image = (Image)Properties.Resources.Save;
+            this.tsBtn_Save.Image = Properties.Resources.Save;
             resources.ApplyResources(this.tsBtn_Save, "tsBtn_Save");
             this.tsBtn_Save.Name = "tsBtn_Save";
             this.tsBtn_Save.Click += new EventHandler(this.mS_File_Save_Click);
@@ -980,7 +979,7 @@ namespace GardaNo._0
             // tsBtn_SysInfo
             // 
             this.tsBtn_SysInfo.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.tsBtn_SysInfo.Image = (Image)Properties.Resources.SystemInfo;
+            this.tsBtn_SysInfo.Image = Properties.Resources.SystemInfo;
             resources.ApplyResources(this.tsBtn_SysInfo, "tsBtn_SysInfo");
             this.tsBtn_SysInfo.Name = "tsBtn_SysInfo";
             this.tsBtn_SysInfo.Click += new EventHandler(this.mS_Edit_SystemInfo_Click);
@@ -993,7 +992,7 @@ namespace GardaNo._0
             // tsBtn_Read
             // 
             this.tsBtn_Read.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.tsBtn_Read.Image = (Image)Properties.Resources.Read;
+            this.tsBtn_Read.Image = Properties.Resources.Read;
             resources.ApplyResources(this.tsBtn_Read, "tsBtn_Read");
             this.tsBtn_Read.Name = "tsBtn_Read";
             this.tsBtn_Read.Click += new EventHandler(this.mS_Program_Read_Click);
@@ -1001,7 +1000,7 @@ namespace GardaNo._0
             // tsBtn_Write
             // 
             this.tsBtn_Write.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.tsBtn_Write.Image = (Image)Properties.Resources.Write;
+            this.tsBtn_Write.Image = Properties.Resources.Write;
             resources.ApplyResources(this.tsBtn_Write, "tsBtn_Write");
             this.tsBtn_Write.Name = "tsBtn_Write";
             this.tsBtn_Write.Click += new EventHandler(this.mS_Program_Write_Click);

@@ -15,8 +15,8 @@ namespace GardaNo._0
         {
             //构造
             InitializeComponent();
-            pwd = GardaNo._0.Properties.Settings.Default.passWord;
-            lang = GardaNo._0.Properties.Settings.Default.lang;
+            pwd = Properties.Settings.Default.passWord;
+            lang = Properties.Settings.Default.lang;
             ChangeFormLanguage(lang);
 
         }
@@ -40,8 +40,8 @@ namespace GardaNo._0
 
                     // Saved, as its hash, only when the old password matched and both new entries
                     // agree. Any string is accepted as the new password.
-                    GardaNo._0.Properties.Settings.Default.passWord = HashPassword(newPwd, "");
-                    GardaNo._0.Properties.Settings.Default.Save();
+                    Properties.Settings.Default.passWord = HashPassword(newPwd, "");
+                    Properties.Settings.Default.Save();
 
                     if (lang == "Chinese")
                     {
@@ -89,7 +89,7 @@ namespace GardaNo._0
         private void btn_Cancel_Click(object sender, EventArgs e)
         {
             //关闭窗口，与原来的操作没有发生任何改变。
-            this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.DialogResult = DialogResult.Cancel;
         }
         #endregion “取消” 按钮“
 
@@ -132,7 +132,7 @@ namespace GardaNo._0
             // Any value other than "Chinese" falls through to English text.
             if (lang == "Chinese")
             {
-                this.Text = "密码设置"; ;
+                this.Text = "密码设置";
                 this.label_CurMM.Text = "原密码";
                 this.label_ModifyMM.Text = "密码";
                 this.label_CheckedMM.Text = "确认";
@@ -141,7 +141,7 @@ namespace GardaNo._0
             }
             else
             {
-                this.Text = "Password Setting"; ;
+                this.Text = "Password Setting";
                 this.label_CurMM.Text = "Old Password";
                 this.label_ModifyMM.Text = "New Password";
                 this.label_CheckedMM.Text = "Confirm Password";

@@ -10,11 +10,10 @@ namespace GardaNo._0
         {
             InitializeComponent();
             StartPosition = FormStartPosition.CenterParent;
-            string lang = "Chinese";
-            lang = GardaNo._0.Properties.Settings.Default.lang;
+            string lang = Properties.Settings.Default.lang;
             // Any language other than "Chinese" shows the English title.
             this.Text = lang == "Chinese" ? "关于" : "About";
-            this.RB39PB.Image = GardaNo._0.Properties.Resources.RB39;
+            this.RB39PB.Image = Properties.Resources.RB39;
             // The model name depends only on whether FormMain.Country contains "FCC". This
             // overrides the designer text.
             this.label3.Text = FormMain.Country.Contains("FCC") ? "RB39 V1.1.2" : "RB639 V1.1.2";

@@ -18,7 +18,7 @@ namespace GardaNo._0
         public Data.DataApplication appData;
         Thread threadCommunication, threadProgress;
         Data.WriFreq wF;
-        string language = GardaNo._0.Properties.Settings.Default.lang;
+        string language = Properties.Settings.Default.lang;
 
         /// <summary>
         /// In write mode buf is the data sent to the radio. After a successful read it is replaced,
@@ -51,8 +51,8 @@ namespace GardaNo._0
                 sP.DataBits = 8;                                    //数据位
                 sP.Parity = Parity.None;                            //无检验位
                 sP.StopBits = StopBits.One;                         //停止位1位
-                sP.DtrEnable = Enabled;                              //Dtr设置可用
-                sP.RtsEnable = Enabled;                              //Rts设置可用
+                sP.DtrEnable = true;                                 //Dtr设置可用
+                sP.RtsEnable = true;                                 //Rts设置可用
                 // Each read blocks at most 1000 ms before it times out.
                 sP.ReadTimeout = 1000;
 

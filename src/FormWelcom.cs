@@ -12,8 +12,8 @@ namespace GardaNo._0
         public FormWelcom()
         {
             InitializeComponent();
-            pwd = GardaNo._0.Properties.Settings.Default.passWord;
-            lang = GardaNo._0.Properties.Settings.Default.lang;
+            pwd = Properties.Settings.Default.passWord;
+            lang = Properties.Settings.Default.lang;
             ChangeFormLanguage(lang);
         }
         #endregion 登录窗体

@@ -704,7 +704,7 @@ namespace GardaNo._0
         private void btn_OK_Click(object sender, EventArgs e)
         {
             this.saveData();
-            base.DialogResult = DialogResult.OK;
+            this.DialogResult = DialogResult.OK;
         }
 
         /// <summary>
@@ -713,7 +713,7 @@ namespace GardaNo._0
         /// </summary>
         private void btn_Cancel_Click(object sender, EventArgs e)
         {
-            base.DialogResult = DialogResult.Cancel;
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void VoxEnableCK_CheckedChanged(object sender, EventArgs e)

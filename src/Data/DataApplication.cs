@@ -17,7 +17,7 @@ namespace GardaNo._0.Data
             // Reset the shared index first, because each DataChannelInfo takes its ID and table
             // slot from this static counter; without the reset a second DataApplication would
             // start past the end of the frequency tables.
-            GardaNo._0.Data.DataChannelInfo.counts = 0;
+            DataChannelInfo.counts = 0;
             int count = channelCount;
             // A country containing "CE" gets 16 channels to match the 16-entry CE tables; anything
             // else gets 22, matching the FCC tables.

@@ -8,10 +8,8 @@ namespace GardaNo._0.Data
     {
         public void WriteByte(byte dat)
         {
-            byte[] by =  new byte[1];
-            by[0] = dat;
             // Sends the byte as a one-byte buffer, since Write takes an array.
-            this.Write(by, 0, 1);
+            this.Write(new byte[] { dat }, 0, 1);
         }
     }
 }

@@ -300,7 +300,7 @@ namespace GardaNo._0.Data
                                     {
                                         specialString_bytes[i] = recvBuffer[i + 4];
                                     }
-                                    string model = System.Text.Encoding.ASCII.GetString(specialString_bytes);
+                                    string model = Encoding.ASCII.GetString(specialString_bytes);
                                     if (model.Contains("AU147"))
                                     {
                                         FormMain.ModelType = "AU147";
@@ -351,7 +351,7 @@ namespace GardaNo._0.Data
                                     {
                                         specialString_bytes[i] = recvBuffer[i + 4];
                                     }
-                                    string str = System.Text.Encoding.ASCII.GetString(specialString_bytes);
+                                    string str = Encoding.ASCII.GetString(specialString_bytes);
                                     if (str.Contains(FormMain.Country))
                                     {
                                         timesForRetry = 5;
@@ -420,7 +420,7 @@ namespace GardaNo._0.Data
                                     getChannelCFG_HexToStr(numOfChannel, bodyDataTemp);
                                     numOfChannel++;
                                     Application.DoEvents();
-                                    System.Threading.Thread.Sleep(50);
+                                    Thread.Sleep(50);
                                     // Once the last channel has been stored, the loop moves on to
                                     // the system settings block.
                                     if ((((numOfChannel) < channelCount) && ((numOfChannel) >= 0)))
@@ -647,7 +647,7 @@ namespace GardaNo._0.Data
                                         // The pause gives the radio time after its last
                                         // acknowledgement before the end frame is sent. The reply
                                         // to the end frame is not waited for.
-                                        System.Threading.Thread.Sleep(500);
+                                        Thread.Sleep(500);
                                         sp.Write(WriteEndCommucation, 0, WriteEndCommucation.Length);
                                         return true;
                                     }
@@ -675,38 +675,38 @@ namespace GardaNo._0.Data
             // The four bytes after the channel number are joined most significant first and
             // divided by 100000. For example, a value of 46256250 gives "462.56250", which matches
             // the scaling used by caculateFreqForTx when writing.
-            bufForData.dataChannelInfor[no_ch].TxFreq = ((double)(Int32.Parse(dat[1] + dat[2] + dat[3] + dat[4], System.Globalization.NumberStyles.HexNumber) / (double)100000)).ToString("0.00000");
-            bufForData.dataChannelInfor[no_ch].RxFreq = ((double)(Int32.Parse(dat[5] + dat[6] + dat[7] + dat[8], System.Globalization.NumberStyles.HexNumber) / (double)100000)).ToString("0.00000");
-            bufForData.dataChannelInfor[no_ch].RxCtsDcs = Int32.Parse(dat[9], System.Globalization.NumberStyles.HexNumber);
-            bufForData.dataChannelInfor[no_ch].TxCtsDcs = Int32.Parse(dat[10], System.Globalization.NumberStyles.HexNumber);
+            bufForData.dataChannelInfor[no_ch].TxFreq = (Int32.Parse(dat[1] + dat[2] + dat[3] + dat[4], NumberStyles.HexNumber) / 100000.0).ToString("0.00000");
+            bufForData.dataChannelInfor[no_ch].RxFreq = (Int32.Parse(dat[5] + dat[6] + dat[7] + dat[8], NumberStyles.HexNumber) / 100000.0).ToString("0.00000");
+            bufForData.dataChannelInfor[no_ch].RxCtsDcs = Int32.Parse(dat[9], NumberStyles.HexNumber);
+            bufForData.dataChannelInfor[no_ch].TxCtsDcs = Int32.Parse(dat[10], NumberStyles.HexNumber);
 
             // Bit 0 holds the Rx flag and bit 1 holds the Tx flag. This is the reverse of how
             // writeCommand[15] is packed, so a channel that is read and then written back keeps
             // both flags.
-            Byte byChange = (byte)Int32.Parse(dat[11], System.Globalization.NumberStyles.HexNumber);
+            Byte byChange = (byte)Int32.Parse(dat[11], NumberStyles.HexNumber);
             bufForData.dataChannelInfor[no_ch].RxByCtcOrDcsFlag = ((byChange & 0x01) == 0x01);
             bufForData.dataChannelInfor[no_ch].TxByCtcOrDcsFlag = ((byChange & 0x02) == 0x02);
 
-            bufForData.dataChannelInfor[no_ch].PowerMode = Int32.Parse(dat[12], System.Globalization.NumberStyles.HexNumber);
-            bufForData.dataChannelInfor[no_ch].BandWide = Int32.Parse(dat[13], System.Globalization.NumberStyles.HexNumber);
-            bufForData.dataChannelInfor[no_ch].BusyLock = Int32.Parse(dat[14], System.Globalization.NumberStyles.HexNumber);
-            bufForData.dataChannelInfor[no_ch].ChannelEnable = Int32.Parse(dat[15], System.Globalization.NumberStyles.HexNumber);
+            bufForData.dataChannelInfor[no_ch].PowerMode = Int32.Parse(dat[12], NumberStyles.HexNumber);
+            bufForData.dataChannelInfor[no_ch].BandWide = Int32.Parse(dat[13], NumberStyles.HexNumber);
+            bufForData.dataChannelInfor[no_ch].BusyLock = Int32.Parse(dat[14], NumberStyles.HexNumber);
+            bufForData.dataChannelInfor[no_ch].ChannelEnable = Int32.Parse(dat[15], NumberStyles.HexNumber);
 
-            bufForData.dataChannelInfor[no_ch].ChannelID = Int32.Parse(dat[0], System.Globalization.NumberStyles.HexNumber).ToString();
+            bufForData.dataChannelInfor[no_ch].ChannelID = Int32.Parse(dat[0], NumberStyles.HexNumber).ToString();
         }
 
         private void explainSystemData1(string[] data)
         {
-            bufForData.dataSysInfor.TimeOutTOT = Int32.Parse(data[0], System.Globalization.NumberStyles.HexNumber);
-            bufForData.dataSysInfor.VoxLevel = Int32.Parse(data[1], System.Globalization.NumberStyles.HexNumber);
-            bufForData.dataSysInfor.VoxDelayTime = Int32.Parse(data[2], System.Globalization.NumberStyles.HexNumber);
-            bufForData.dataSysInfor.VoiceAnnunciation = Int32.Parse(data[3], System.Globalization.NumberStyles.HexNumber);
-            bufForData.dataSysInfor.RxMuteEn = Int32.Parse(data[4], System.Globalization.NumberStyles.HexNumber);
-            bufForData.dataSysInfor.VoxEnable = Int32.Parse(data[5], System.Globalization.NumberStyles.HexNumber);
-            bufForData.dataSysInfor.MonitorEnable = Int32.Parse(data[6], System.Globalization.NumberStyles.HexNumber);
-            bufForData.dataSysInfor.ProgramKeyType = Int32.Parse(data[7], System.Globalization.NumberStyles.HexNumber);
-            bufForData.dataSysInfor.PowerSaveSwitch = Int32.Parse(data[8], System.Globalization.NumberStyles.HexNumber);
-            bufForData.dataSysInfor.BTEnableSwitch = Int32.Parse(data[9], System.Globalization.NumberStyles.HexNumber);
+            bufForData.dataSysInfor.TimeOutTOT = Int32.Parse(data[0], NumberStyles.HexNumber);
+            bufForData.dataSysInfor.VoxLevel = Int32.Parse(data[1], NumberStyles.HexNumber);
+            bufForData.dataSysInfor.VoxDelayTime = Int32.Parse(data[2], NumberStyles.HexNumber);
+            bufForData.dataSysInfor.VoiceAnnunciation = Int32.Parse(data[3], NumberStyles.HexNumber);
+            bufForData.dataSysInfor.RxMuteEn = Int32.Parse(data[4], NumberStyles.HexNumber);
+            bufForData.dataSysInfor.VoxEnable = Int32.Parse(data[5], NumberStyles.HexNumber);
+            bufForData.dataSysInfor.MonitorEnable = Int32.Parse(data[6], NumberStyles.HexNumber);
+            bufForData.dataSysInfor.ProgramKeyType = Int32.Parse(data[7], NumberStyles.HexNumber);
+            bufForData.dataSysInfor.PowerSaveSwitch = Int32.Parse(data[8], NumberStyles.HexNumber);
+            bufForData.dataSysInfor.BTEnableSwitch = Int32.Parse(data[9], NumberStyles.HexNumber);
         }
 
         private byte[] caculateFreqForTx(string freq)
@@ -872,7 +872,7 @@ namespace GardaNo._0.Data
             sum = 0;
             for (int i = 0; i < datas.Count - 3; i++)
             {
-                data[i] = Int32.Parse(stringData[i], System.Globalization.NumberStyles.HexNumber);
+                data[i] = Int32.Parse(stringData[i], NumberStyles.HexNumber);
                 sum += (data[i]);
             }
             strCheckNum = sum.ToString("X2");
