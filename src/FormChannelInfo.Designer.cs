@@ -96,7 +96,7 @@ namespace GardaNo._0
                     case 1:
                     case 2:
                         #region 
-                        bool flag11 = false;
+                        bool hasDot = false;
                         bool isRight = false;
                         if ((value != "")&&(value !=null))
                         {
@@ -104,8 +104,8 @@ namespace GardaNo._0
                             {
                                 if (item == '.')
                                 {
-                                    if (!flag11)
-                                        flag11 = true;
+                                    if (!hasDot)
+                                        hasDot = true;
                                     else
                                     {
                                         if (this.lang == "Chinese")
@@ -157,21 +157,21 @@ namespace GardaNo._0
                                     value = value.Insert(j, "0");
                             }
                         }
-                        double tempForCaclu;
-                        tempForCaclu = double.Parse(value) * 100000;
-                        if (tempForCaclu % 625 != 0 && tempForCaclu % 500 != 0)
+                        double scaledFreq;
+                        scaledFreq = double.Parse(value) * 100000;
+                        if (scaledFreq % 625 != 0 && scaledFreq % 500 != 0)
                         {
                            
-                            short temp1 = (short)(tempForCaclu % 625);
-                            short temp2 = (short)(tempForCaclu% 500);
-                            short steptemp = 0;
-                            if (temp1 >= temp2)
-                                steptemp = 500;
+                            short rest625 = (short)(scaledFreq % 625);
+                            short rest500 = (short)(scaledFreq% 500);
+                            short step = 0;
+                            if (rest625 >= rest500)
+                                step = 500;
                             else
-                                steptemp = 625;
-                            tempForCaclu = (int)(tempForCaclu / (steptemp)) * (steptemp);
-                            tempForCaclu /=  100000;
-                            value = tempForCaclu.ToString();
+                                step = 625;
+                            scaledFreq = (int)(scaledFreq / (step)) * (step);
+                            scaledFreq /=  100000;
+                            value = scaledFreq.ToString();
                             for (int j = value.Length; j < 9; j++)
                             {
                                 if (j == 3)

@@ -190,30 +190,30 @@ namespace GardaNo._0
                 instanceFormChInfo.Show();
                 // When no serial ports exist, the label and the port name keep their earlier
                 // values, and writing or reading then reports an invalid port.
-                string[] getPortNames = SerialPort.GetPortNames();
-                if (getPortNames.Length != 0)
+                string[] portNames = SerialPort.GetPortNames();
+                if (portNames.Length != 0)
                 {
                     if (portName != "")
                     {
-                        bool flag = false;
-                        for (int i = 0; i < getPortNames.Length; ++i)
+                        bool portFound = false;
+                        for (int i = 0; i < portNames.Length; ++i)
                         {
-                            if (portName == getPortNames[i])
+                            if (portName == portNames[i])
                             {
-                                flag = true;
+                                portFound = true;
                                 break;
                             }
                         }
                         // A saved port that is no longer present falls back to the first port the
                         // system lists. This choice is not written back to the settings.
-                        if (!flag)//如果Port不在，设置本机第一个Port
+                        if (!portFound)//如果Port不在，设置本机第一个Port
                         {
-                            portName = getPortNames[0];
+                            portName = portNames[0];
                         }
                     }
                     else
                     {
-                        portName = getPortNames[0];
+                        portName = portNames[0];
                     }
                     label_Port.Text = portName;
                 }
@@ -375,21 +375,21 @@ namespace GardaNo._0
         private void mS_File_SaveAs_Click(Object sender, EventArgs e)
         {
             Stream stream = null;
-            using (var m_saveFileDialog = new SaveFileDialog())
+            using (var saveFileDialog = new SaveFileDialog())
             {
-                m_saveFileDialog.Filter = "Xml文件(*.xml)|*.xml";
-                m_saveFileDialog.ValidateNames = true;
-                m_saveFileDialog.AddExtension = true;
-                m_saveFileDialog.RestoreDirectory = true;
-                m_saveFileDialog.CheckPathExists = true;
+                saveFileDialog.Filter = "Xml文件(*.xml)|*.xml";
+                saveFileDialog.ValidateNames = true;
+                saveFileDialog.AddExtension = true;
+                saveFileDialog.RestoreDirectory = true;
+                saveFileDialog.CheckPathExists = true;
 
-                if (m_saveFileDialog.ShowDialog() == DialogResult.OK)
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     // Stops the user from overwriting the application's own XML files in the
                     // working directory, then reopens the dialog. The comparison is an exact,
                     // case-sensitive string match.
-                    if (m_saveFileDialog.FileName.Equals(Environment.CurrentDirectory + "\\Ralmevik Analog CPS.xml") ||
-                        m_saveFileDialog.FileName.Equals(Environment.CurrentDirectory + "\\Setting.xml"))
+                    if (saveFileDialog.FileName.Equals(Environment.CurrentDirectory + "\\Ralmevik Analog CPS.xml") ||
+                        saveFileDialog.FileName.Equals(Environment.CurrentDirectory + "\\Setting.xml"))
                     {
                         if (lang == "Chinese")
                         {
@@ -402,9 +402,9 @@ namespace GardaNo._0
                         }
                         mS_File_SaveAs.PerformClick();
                     }
-                    else if ((stream = m_saveFileDialog.OpenFile()) != null)
+                    else if ((stream = saveFileDialog.OpenFile()) != null)
                     {
-                        filePath = m_saveFileDialog.FileName;
+                        filePath = saveFileDialog.FileName;
                         FileTools fileTool = new FileTools();
                         if (!fileTool.save(stream, this.dataApplication))
                         {
@@ -443,18 +443,18 @@ namespace GardaNo._0
         private void mS_Edit_SystemInfo_Click(Object sender, EventArgs e)
         {
             // The dialog receives the live system info object, so edits apply to the current data.
-            SystemInfo dataSysInfor = new SystemInfo(this.dataApplication.dataSysInfor);
-            dataSysInfor.ShowDialog();
+            SystemInfo systemInfo = new SystemInfo(this.dataApplication.dataSysInfor);
+            systemInfo.ShowDialog();
         }
 
         //写频
         private void mS_Program_Write_Click(Object sender, EventArgs e)
         {
             operation = 0;
-            string[] getPortNames = SerialPort.GetPortNames();//记录添加项的Name(PortName)
+            string[] portNames = SerialPort.GetPortNames();//记录添加项的Name(PortName)
 
             // Checks only that some port exists, not that portName is among the listed ports.
-            if (portName != null && getPortNames.Length != 0)
+            if (portName != null && portNames.Length != 0)
             {
                 FormProgressBar formProgressbar = new FormProgressBar(this.dataApplication);
 
@@ -494,8 +494,8 @@ namespace GardaNo._0
             // Cleared so that after reading, the label shows only the version the radio reported,
             // not the one left over from Setting.xml.
             dataApplication.model = "";//将软件版本号也置空
-            string[] getPortNames = SerialPort.GetPortNames();//记录添加项的Name(PortName)
-            if (portName != null && getPortNames.Length != 0)
+            string[] portNames = SerialPort.GetPortNames();//记录添加项的Name(PortName)
+            if (portName != null && portNames.Length != 0)
             {
                 FormProgressBar formProgressbar = new FormProgressBar(this.dataApplication);
                 //读频进度条

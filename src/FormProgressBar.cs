@@ -102,7 +102,7 @@ namespace GardaNo._0
         {
             // Polls wF.state for as long as wF.flagTransmitting is set. Each pass waits on Invoke,
             // so UI updates pace the loop.
-            int i = 0;string st="";
+            int percent = 0;string progressText="";
             while (wF.flagTransmitting)//通信类执行通信过程
             {
                 switch (wF.state)//取得当前状态
@@ -113,16 +113,16 @@ namespace GardaNo._0
                     case Data.STATE.STATE_HANDSHAKE2://握手--由电台设备发送“P”，电脑软件应答“A”
                         if (this.language == "Chinese")
                         {
-                            st = "进度...";
+                            progressText = "进度...";
                         }
                         else
                         {
-                            st = "Progress...";
+                            progressText = "Progress...";
                         }
                         // The handshake phase shows 0%. Passing the handshake or device check
                         // shows 12%.
-                        i = 0;
-                        this.Invoke(new delgUpdateProgress(updateProgress), new object[] { st + i.ToString() + "%", i });
+                        percent = 0;
+                        this.Invoke(new delgUpdateProgress(updateProgress), new object[] { progressText + percent.ToString() + "%", percent });
                         Application.DoEvents();
                         break;
 
@@ -131,14 +131,14 @@ namespace GardaNo._0
                     case Data.STATE.STATE_HANDSHAKE4://设备信息验证成功
                         if (this.language == "Chinese")
                         {
-                            st = "进度...";
+                            progressText = "进度...";
                         }
                         else
                         {
-                            st = "Progress...";
+                            progressText = "Progress...";
                         }
-                        i = 12;
-                        this.Invoke(new delgUpdateProgress(updateProgress), new object[] { st+i.ToString() + "%", i });
+                        percent = 12;
+                        this.Invoke(new delgUpdateProgress(updateProgress), new object[] { progressText+percent.ToString() + "%", percent });
                         Application.DoEvents();
                         break;
 
@@ -149,16 +149,16 @@ namespace GardaNo._0
                     case Data.STATE.STATE_WRITE2:
                         if (this.language == "Chinese")
                         {
-                            st = "进度...";
+                            progressText = "进度...";
                         }
                         else
                         {
-                            st = "Progress...";
+                            progressText = "Progress...";
                         }
                         // For example, 5 channels gives 5*4+12 = 32%. The bar keeps its default
                         // 0-100 range, which this holds only while numOfChannel is at most 22.
-                        i = wF.numOfChannel * 4 + 12;
-                        this.Invoke(new delgUpdateProgress(updateProgress), new object[] { st + i.ToString() + "%", i });
+                        percent = wF.numOfChannel * 4 + 12;
+                        this.Invoke(new delgUpdateProgress(updateProgress), new object[] { progressText + percent.ToString() + "%", percent });
                         Application.DoEvents();
                         break;
 
@@ -171,15 +171,15 @@ namespace GardaNo._0
                     case Data.STATE.STATE_WRITE4:
                         if (this.language == "Chinese")
                         {
-                            st = "进度...";
+                            progressText = "进度...";
                         }
                         else
                         {
-                            st = "Progress...";
+                            progressText = "Progress...";
                         }
                         // End commands show 96%, and completion shows 100%.
-                        i = 96;
-                        this.Invoke(new delgUpdateProgress(updateProgress), new object[] { st + i.ToString() + "%", i });
+                        percent = 96;
+                        this.Invoke(new delgUpdateProgress(updateProgress), new object[] { progressText + percent.ToString() + "%", percent });
                         Application.DoEvents();
                         break;
 
@@ -192,14 +192,14 @@ namespace GardaNo._0
                     case Data.STATE.STATE_WRITE6:
                         if (this.language == "Chinese")
                         {
-                            st = "进度...";
+                            progressText = "进度...";
                         }
                         else
                         {
-                            st = "Progress...";
+                            progressText = "Progress...";
                         }
-                        i = 100;
-                        this.Invoke(new delgUpdateProgress(updateProgress), new object[] { st + i.ToString() + "%", i });
+                        percent = 100;
+                        this.Invoke(new delgUpdateProgress(updateProgress), new object[] { progressText + percent.ToString() + "%", percent });
                         Application.DoEvents();
                         break;
                 }

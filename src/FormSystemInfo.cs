@@ -20,7 +20,7 @@ namespace GardaNo._0
             // The clamps in loadData write back into the caller's object, so the clamped values
             // stay there even if the dialog is cancelled.
             loadData();
-            bingDingTheControls();
+            bindTheControls();
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace GardaNo._0
         /// <summary>
         /// 通过 List<> 拿到传过来的控件的值
         /// </summary>
-        private void bingDingTheControls()
+        private void bindTheControls()
         {
             //VoxLv
             List<IntListInt> voxLvList = new List<IntListInt>(){
@@ -182,7 +182,7 @@ namespace GardaNo._0
         /// </summary>
         private DataSystemInfo bufForDat = new DataSystemInfo();
         /// <summary>
-        /// Evaluated during construction, before bingDingTheControls reads it.
+        /// Evaluated during construction, before bindTheControls reads it.
         /// </summary>
         private string language = Properties.Settings.Default.lang;
 

@@ -62,7 +62,7 @@ namespace GardaNo._0
             // The buffer is filled before the bindings are added, so the controls read the loaded
             // values rather than the buffer's initial ones.
             this.loadData();
-            this.bingDingTheControls();
+            this.bindTheControls();
             // The range box holds only this one entry and is not bound to any setting, so it only
             // shows the band chosen by region. Index 0 is valid because the entry was added just
             // above.
@@ -74,77 +74,77 @@ namespace GardaNo._0
         /// Builds the value list for each combo box, picks the label language and binds each
         /// control to the buffer. Each binding writes to the buffer as soon as the control changes.
         /// </summary>
-        private void bingDingTheControls()
+        private void bindTheControls()
         {
             // Stored vox level 0 is OFF, and 1 to 5 are stored as shown.
-            List<StringListInt> list = new List<StringListInt>();
+            List<StringListInt> voxLevelList = new List<StringListInt>();
             StringListInt item = new StringListInt
             {
                 str = "OFF",
                 value = 0
             };
-            list.Add(item);
+            voxLevelList.Add(item);
             item = new StringListInt
             {
                 str = "1",
                 value = 1
             };
-            list.Add(item);
+            voxLevelList.Add(item);
             item = new StringListInt
             {
                 str = "2",
                 value = 2
             };
-            list.Add(item);
+            voxLevelList.Add(item);
             item = new StringListInt
             {
                 str = "3",
                 value = 3
             };
-            list.Add(item);
+            voxLevelList.Add(item);
             item = new StringListInt
             {
                 str = "4",
                 value = 4
             };
-            list.Add(item);
+            voxLevelList.Add(item);
             item = new StringListInt
             {
                 str = "5",
                 value = 5
             };
-            list.Add(item);
-            cbB_VoxLv.DataSource = list;
+            voxLevelList.Add(item);
+            cbB_VoxLv.DataSource = voxLevelList;
             cbB_VoxLv.ValueMember = "value";
             cbB_VoxLv.DisplayMember = "str";
             cbB_VoxLv.DataBindings.Add("SelectedValue", bufForDat, "VoxLevel", false, DataSourceUpdateMode.OnPropertyChanged);
             // Time-out is stored in tens of seconds: "60" is 6, "120" is 12, "180" is 18.
-            List<StringListInt> list2 = new List<StringListInt>();
+            List<StringListInt> totList = new List<StringListInt>();
             item = new StringListInt
             {
                 str = "60",
                 value = 6
             };
-            list2.Add(item);
+            totList.Add(item);
             item = new StringListInt
             {
                 str = "120",
                 value = 12
             };
-            list2.Add(item);
+            totList.Add(item);
             item = new StringListInt
             {
                 str = "180",
                 value = 18
             };
-            list2.Add(item);
-            cbB_TOT.DataSource = list2;
+            totList.Add(item);
+            cbB_TOT.DataSource = totList;
             cbB_TOT.ValueMember = "value";
             cbB_TOT.DisplayMember = "str";
             cbB_TOT.DataBindings.Add("SelectedValue", bufForDat, "TimeOutTOT", false, DataSourceUpdateMode.OnPropertyChanged);
             // Both language lists use the same values, so the stored prompt setting means the same
             // thing in either UI language.
-            List<StringListInt> list4 = new List<StringListInt>
+            List<StringListInt> voiceListCN = new List<StringListInt>
             {
                 new StringListInt {
                     str = "OFF",
@@ -155,7 +155,7 @@ namespace GardaNo._0
                     value = 2
                 }
             };
-            List<StringListInt> list5 = new List<StringListInt> {
+            List<StringListInt> voiceListEN = new List<StringListInt> {
                 new StringListInt {
                     str = "OFF",
                     value = 0
@@ -167,60 +167,60 @@ namespace GardaNo._0
             };
             if (language.Equals("Chinese"))
             {
-                cbB_VoiceAnnunciation.DataSource = list4;
+                cbB_VoiceAnnunciation.DataSource = voiceListCN;
             }
             else
             {
-                cbB_VoiceAnnunciation.DataSource = list5;
+                cbB_VoiceAnnunciation.DataSource = voiceListEN;
             }
             cbB_VoiceAnnunciation.ValueMember = "value";
             cbB_VoiceAnnunciation.DisplayMember = "str";
             cbB_VoiceAnnunciation.DataBindings.Add("SelectedValue", bufForDat, "VoiceAnnunciation", false, DataSourceUpdateMode.OnPropertyChanged);
             // Vox delay is stored in half seconds: "0.5" is 1, "2.5" is 5, "3" is 6.
-            List<StringListInt> list6 = new List<StringListInt>();
+            List<StringListInt> voxDelayList = new List<StringListInt>();
             item = new StringListInt
             {
                 str = "0.5",
                 value = 1
             };
-            list6.Add(item);
+            voxDelayList.Add(item);
             item = new StringListInt
             {
                 str = "1",
                 value = 2
             };
-            list6.Add(item);
+            voxDelayList.Add(item);
             item = new StringListInt
             {
                 str = "1.5",
                 value = 3
             };
-            list6.Add(item);
+            voxDelayList.Add(item);
             item = new StringListInt
             {
                 str = "2",
                 value = 4
             };
-            list6.Add(item);
+            voxDelayList.Add(item);
             item = new StringListInt
             {
                 str = "2.5",
                 value = 5
             };
-            list6.Add(item);
+            voxDelayList.Add(item);
             item = new StringListInt
             {
                 str = "3",
                 value = 6
             };
-            list6.Add(item);
-            VoxDelay.DataSource = list6;
+            voxDelayList.Add(item);
+            VoxDelay.DataSource = voxDelayList;
             VoxDelay.ValueMember = "value";
             VoxDelay.DisplayMember = "str";
             VoxDelay.DataBindings.Add("SelectedValue", bufForDat, "VoxDelayTime", false, DataSourceUpdateMode.OnPropertyChanged);
             // Side-key values 0 to 3 are shared by both language lists. loadData copies only
             // values below 4.
-            List<StringListInt> list7 = new List<StringListInt>
+            List<StringListInt> programKeyListCN = new List<StringListInt>
             {
                 new StringListInt {
                     str = "不使用",
@@ -239,7 +239,7 @@ namespace GardaNo._0
                     value = 3
                 }
             };
-            List<StringListInt> list8 = new List<StringListInt>
+            List<StringListInt> programKeyListEN = new List<StringListInt>
             {
                 new StringListInt {
                     str = "Disable",
@@ -260,7 +260,7 @@ namespace GardaNo._0
             };
             if (language == "Chinese")
             {
-                ProgramKeyCb.DataSource = list7;
+                ProgramKeyCb.DataSource = programKeyListCN;
                 Text = "功能";
                 groupBox1.Text = "基础设置";
                 groupBox2.Text = "声控设置";
@@ -297,7 +297,7 @@ namespace GardaNo._0
                 VoxEnableCK.Text = "Vox Enable";
                 label11.Text = "Vox Delay Time[s]";
                 label12.Text = "Vox Level";
-                ProgramKeyCb.DataSource = list8;
+                ProgramKeyCb.DataSource = programKeyListEN;
                 BTSwitchCK.Text = "BTSwitch";
                 btn_OK.Text = "OK";
                 btn_Cancel.Text = "Cancel";

@@ -63,14 +63,14 @@ namespace GardaNo._0.Data
         /// Returns false if any write throws. The root element is named after FormMain.Country, and
         /// read() uses that name to restore the band.
         /// </summary>
-        public bool save(Stream path, DataApplication dat)
+        public bool save(Stream stream, DataApplication dat)
         {
             bool result = false;
             XmlWriterSettings setting = new XmlWriterSettings();
             setting.Indent = true;
             setting.NewLineOnAttributes = true;
             
-            using (XmlWriter xWri = XmlWriter.Create(path, setting))
+            using (XmlWriter xWri = XmlWriter.Create(stream, setting))
             {
                 try
                 {
@@ -184,7 +184,7 @@ namespace GardaNo._0.Data
             XmlReader reader = null;
             try
             {
-                int temp_channel = 0;
+                int channelIndex = 0;
                 reader = XmlReader.Create(path);
                 while (reader.Read())
                 {
@@ -205,18 +205,18 @@ namespace GardaNo._0.Data
                         case "信道数据":
                         case "ChannelInfo":
                         // Channels are filled in file order, not by their stored ID.
-                        dat.dataChannelInfor[temp_channel].ChannelID = reader.GetAttribute(0);
-                        dat.dataChannelInfor[temp_channel].RxFreq = reader.GetAttribute(1);
-                        dat.dataChannelInfor[temp_channel].TxFreq = reader.GetAttribute(2);
-                        dat.dataChannelInfor[temp_channel].RxCtsDcs = int.Parse(reader.GetAttribute(3));
-                        dat.dataChannelInfor[temp_channel].TxCtsDcs = int.Parse(reader.GetAttribute(4));
-                        dat.dataChannelInfor[temp_channel].RxByCtcOrDcsFlag = bool.Parse(reader.GetAttribute(5));
-                        dat.dataChannelInfor[temp_channel].TxByCtcOrDcsFlag = bool.Parse(reader.GetAttribute(6));
-                        dat.dataChannelInfor[temp_channel].PowerMode = int.Parse(reader.GetAttribute(7));
-                        dat.dataChannelInfor[temp_channel].BandWide = int.Parse(reader.GetAttribute(8));
-                        dat.dataChannelInfor[temp_channel].BusyLock = int.Parse(reader.GetAttribute(9));
-                        dat.dataChannelInfor[temp_channel].ChannelEnable = int.Parse(reader.GetAttribute(10));
-                        temp_channel++;
+                        dat.dataChannelInfor[channelIndex].ChannelID = reader.GetAttribute(0);
+                        dat.dataChannelInfor[channelIndex].RxFreq = reader.GetAttribute(1);
+                        dat.dataChannelInfor[channelIndex].TxFreq = reader.GetAttribute(2);
+                        dat.dataChannelInfor[channelIndex].RxCtsDcs = int.Parse(reader.GetAttribute(3));
+                        dat.dataChannelInfor[channelIndex].TxCtsDcs = int.Parse(reader.GetAttribute(4));
+                        dat.dataChannelInfor[channelIndex].RxByCtcOrDcsFlag = bool.Parse(reader.GetAttribute(5));
+                        dat.dataChannelInfor[channelIndex].TxByCtcOrDcsFlag = bool.Parse(reader.GetAttribute(6));
+                        dat.dataChannelInfor[channelIndex].PowerMode = int.Parse(reader.GetAttribute(7));
+                        dat.dataChannelInfor[channelIndex].BandWide = int.Parse(reader.GetAttribute(8));
+                        dat.dataChannelInfor[channelIndex].BusyLock = int.Parse(reader.GetAttribute(9));
+                        dat.dataChannelInfor[channelIndex].ChannelEnable = int.Parse(reader.GetAttribute(10));
+                        channelIndex++;
                         break;
                         case "系统参数":
                         case "SystemInfo":

@@ -270,12 +270,12 @@ namespace GardaNo._0.Data
                             break;
                         case STATE.STATE_HANDSHAKE2:
                             Thread.Sleep(50);
-                            int iTemp = 0;
+                            int versionHeader = 0;
                             // A read timeout here is caught and sends the state back to a new
                             // version request. In HANDSHAKE4 the same timeout escapes to DoIt.
                             try
                             {
-                                iTemp = sp.ReadByte();
+                                versionHeader = sp.ReadByte();
                                 // Lets the form handle pending messages, so the window keeps
                                 // repainting during the blocking serial loop.
                                 Application.DoEvents();
@@ -285,7 +285,7 @@ namespace GardaNo._0.Data
                                 state = STATE.STATE_HANDSHAKE1;
                             }
 
-                            if (iTemp == 0xAA)
+                            if (versionHeader == 0xAA)
                             {
                                 byte[] recvBuffer = SerialReadDataHeader();
                                 if (ReturnCheckNumBool(recvBuffer))
@@ -294,13 +294,13 @@ namespace GardaNo._0.Data
                                     // The payload lies between the four leading bytes (header,
                                     // length, command and one more byte) and the two trailing
                                     // bytes (checksum and 0xBB), so it is length - 6 bytes long.
-                                    byte[] specialString_bytes = new byte[dataLength - 6];
+                                    byte[] payload = new byte[dataLength - 6];
 
                                     for (int i = 0; i < dataLength - 6; i++)
                                     {
-                                        specialString_bytes[i] = recvBuffer[i + 4];
+                                        payload[i] = recvBuffer[i + 4];
                                     }
-                                    string model = Encoding.ASCII.GetString(specialString_bytes);
+                                    string model = Encoding.ASCII.GetString(payload);
                                     if (model.Contains("AU147"))
                                     {
                                         FormMain.ModelType = "AU147";
@@ -338,21 +338,21 @@ namespace GardaNo._0.Data
                             break;
                         case STATE.STATE_HANDSHAKE4:
                             Thread.Sleep(50);
-                            int temp = sp.ReadByte();
-                            if (temp == 0xAA)
+                            int startHeader = sp.ReadByte();
+                            if (startHeader == 0xAA)
                             {
                                 byte[] recvBuffer = SerialReadDataHeader();
                                 if (ReturnCheckNumBool(recvBuffer))
                                 {
                                     int dataLength = recvBuffer.Length;
-                                    byte[] specialString_bytes = new byte[dataLength - 6];
+                                    byte[] payload = new byte[dataLength - 6];
 
                                     for (int i = 0; i < dataLength - 6; i++)
                                     {
-                                        specialString_bytes[i] = recvBuffer[i + 4];
+                                        payload[i] = recvBuffer[i + 4];
                                     }
-                                    string str = Encoding.ASCII.GetString(specialString_bytes);
-                                    if (str.Contains(FormMain.Country))
+                                    string regionText = Encoding.ASCII.GetString(payload);
+                                    if (regionText.Contains(FormMain.Country))
                                     {
                                         timesForRetry = 5;
                                         flagRetry = false;
@@ -408,16 +408,16 @@ namespace GardaNo._0.Data
                         case STATE.STATE_READ2:
                             
                             Thread.Sleep(50);
-                            int temp = sp.ReadByte();
-                            if (temp == 0xAA)
+                            int channelHeader = sp.ReadByte();
+                            if (channelHeader == 0xAA)
                             {
                                 byte[] recvBuffer = SerialReadDataHeader();
                                 if (ReturnCheckNumBool(recvBuffer))
                                 {
                                     recvData = new RecvData(recvBuffer);
-                                    string[] bodyDataTemp = recvData.getBodyDataBuffer();
+                                    string[] bodyData = recvData.getBodyDataBuffer();
                                     // 处理16进制数据
-                                    getChannelCFG_HexToStr(numOfChannel, bodyDataTemp);
+                                    getChannelCFG_HexToStr(numOfChannel, bodyData);
                                     numOfChannel++;
                                     Application.DoEvents();
                                     Thread.Sleep(50);
@@ -454,18 +454,18 @@ namespace GardaNo._0.Data
                         case STATE.STATE_READ4:
                             
                             Thread.Sleep(50);
-                            int temp_iTemp = sp.ReadByte();
-                            if (temp_iTemp == 0xAA)
+                            int systemHeader = sp.ReadByte();
+                            if (systemHeader == 0xAA)
                             {
                                 byte[] recvBuffer = SerialReadDataHeader();
                                 if (ReturnCheckNumBool(recvBuffer))
                                 {
                                     recvData = new RecvData(recvBuffer);
-                                    string[] bodyDataTemp = recvData.getBodyDataBuffer();
+                                    string[] bodyData = recvData.getBodyDataBuffer();
                                     // 处理16进制数据
                                     if (recvBuffer[4] != 0xFF)
                                     {
-                                        explainSystemData1(bodyDataTemp);
+                                        explainSystemData1(bodyData);
                                         state = STATE.STATE_READ5;
                                         // The end frame is sent once the system block has been
                                         // parsed. Its reply is not read.
@@ -568,8 +568,8 @@ namespace GardaNo._0.Data
                             break;
                         case STATE.STATE_WRITE2:
                             Thread.Sleep(100);
-                            int iTemp = sp.ReadByte();
-                            if (iTemp == 0xAA)
+                            int channelAckHeader = sp.ReadByte();
+                            if (channelAckHeader == 0xAA)
                             {
                                 byte[] recvBuffer = SerialReadDataHeader();
                                 if (ReturnCheckNumBool(recvBuffer) == true)
@@ -634,8 +634,8 @@ namespace GardaNo._0.Data
                             break;
                         case STATE.STATE_WRITE4:
                             Thread.Sleep(100);
-                            int itmp = sp.ReadByte();
-                            if (itmp == 0xAA)
+                            int systemAckHeader = sp.ReadByte();
+                            if (systemAckHeader == 0xAA)
                             {
                                 byte[] recvBuffer = SerialReadDataHeader();
                                 if (ReturnCheckNumBool(recvBuffer))
@@ -683,9 +683,9 @@ namespace GardaNo._0.Data
             // Bit 0 holds the Rx flag and bit 1 holds the Tx flag. This is the reverse of how
             // writeCommand[15] is packed, so a channel that is read and then written back keeps
             // both flags.
-            Byte byChange = (byte)Int32.Parse(dat[11], NumberStyles.HexNumber);
-            bufForData.dataChannelInfor[no_ch].RxByCtcOrDcsFlag = ((byChange & 0x01) == 0x01);
-            bufForData.dataChannelInfor[no_ch].TxByCtcOrDcsFlag = ((byChange & 0x02) == 0x02);
+            Byte toneFlags = (byte)Int32.Parse(dat[11], NumberStyles.HexNumber);
+            bufForData.dataChannelInfor[no_ch].RxByCtcOrDcsFlag = ((toneFlags & 0x01) == 0x01);
+            bufForData.dataChannelInfor[no_ch].TxByCtcOrDcsFlag = ((toneFlags & 0x02) == 0x02);
 
             bufForData.dataChannelInfor[no_ch].PowerMode = Int32.Parse(dat[12], NumberStyles.HexNumber);
             bufForData.dataChannelInfor[no_ch].BandWide = Int32.Parse(dat[13], NumberStyles.HexNumber);
