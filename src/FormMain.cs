@@ -67,8 +67,8 @@ namespace GardaNo._0
         private ToolStripButton tsBtn_SysInfo;
         private ToolStripButton tsBtn_Write;
         private ToolStripButton tsBtn_Read;
-        private ToolStripSeparator toolStripButton4;
-        private ToolStripSeparator toolStripButton7;
+        private ToolStripSeparator toolStripSeparator1;
+        private ToolStripSeparator toolStripSeparator2;
         private Panel panel1;
         private Label label_Port;
         private Label label_Date;
@@ -780,9 +780,9 @@ namespace GardaNo._0
             this.tsBtn_New = new ToolStripButton();
             this.tsBtn_Open = new ToolStripButton();
             this.tsBtn_Save = new ToolStripButton();
-            this.toolStripButton4 = new ToolStripSeparator();
+            this.toolStripSeparator1 = new ToolStripSeparator();
             this.tsBtn_SysInfo = new ToolStripButton();
-            this.toolStripButton7 = new ToolStripSeparator();
+            this.toolStripSeparator2 = new ToolStripSeparator();
             this.tsBtn_Read = new ToolStripButton();
             this.tsBtn_Write = new ToolStripButton();
             this.panel1 = new Panel();
@@ -938,9 +938,9 @@ namespace GardaNo._0
                 this.tsBtn_New,
                 this.tsBtn_Open,
                 this.tsBtn_Save,
-                this.toolStripButton4,
+                this.toolStripSeparator1,
                 this.tsBtn_SysInfo,
-                this.toolStripButton7,
+                this.toolStripSeparator2,
                 this.tsBtn_Read,
                 this.tsBtn_Write});
             resources.ApplyResources(this.toolStrip, "toolStrip");
@@ -971,10 +971,10 @@ namespace GardaNo._0
             this.tsBtn_Save.Name = "tsBtn_Save";
             this.tsBtn_Save.Click += new EventHandler(this.mS_File_Save_Click);
             // 
-            // toolStripButton4
+            // toolStripSeparator1
             // 
-            this.toolStripButton4.Name = "toolStripButton4";
-            resources.ApplyResources(this.toolStripButton4, "toolStripButton4");
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            resources.ApplyResources(this.toolStripSeparator1, "toolStripSeparator1");
             // 
             // tsBtn_SysInfo
             // 
@@ -984,10 +984,10 @@ namespace GardaNo._0
             this.tsBtn_SysInfo.Name = "tsBtn_SysInfo";
             this.tsBtn_SysInfo.Click += new EventHandler(this.mS_Edit_SystemInfo_Click);
             // 
-            // toolStripButton7
+            // toolStripSeparator2
             // 
-            this.toolStripButton7.Name = "toolStripButton7";
-            resources.ApplyResources(this.toolStripButton7, "toolStripButton7");
+            this.toolStripSeparator2.Name = "toolStripSeparator2";
+            resources.ApplyResources(this.toolStripSeparator2, "toolStripSeparator2");
             // 
             // tsBtn_Read
             // 

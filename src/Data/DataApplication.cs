@@ -24,7 +24,7 @@ namespace GardaNo._0.Data
             if (FormMain.Country.Contains("CE"))
             {
                 count = 16;
-                dataChannelInfor = new DataChannelInfo[16];
+                dataChannelInfor = new DataChannelInfo[count];
             }
             else
                 dataChannelInfor = new DataChannelInfo[channelCount];
